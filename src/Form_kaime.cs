@@ -87,8 +87,8 @@ namespace OzzCalc
             // 
             // label_title
             // 
-            this.label_title.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(84)))), ((int)(((byte)(84)))), ((int)(((byte)(112)))));
-            this.label_title.Font = new System.Drawing.Font("MS UI Gothic", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.label_title.BackColor = System.Drawing.Color.FromArgb(84, 84, 112);
+            this.label_title.Font = new System.Drawing.Font("MS UI Gothic", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 128);
             this.label_title.ForeColor = System.Drawing.Color.White;
             this.label_title.Location = new System.Drawing.Point(0, 0);
             this.label_title.Name = "label_title";
@@ -169,7 +169,7 @@ namespace OzzCalc
             // 
             // panel1
             // 
-            this.panel1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(232)))), ((int)(((byte)(232)))), ((int)(((byte)(246)))));
+            this.panel1.BackColor = System.Drawing.Color.FromArgb(232, 232, 246);
             this.panel1.Controls.Add(this.button_input);
             this.panel1.Controls.Add(this.button_clear);
             this.panel1.Controls.Add(this.button_close);
@@ -404,7 +404,7 @@ namespace OzzCalc
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(84)))), ((int)(((byte)(84)))), ((int)(((byte)(112)))));
+            this.BackColor = System.Drawing.Color.FromArgb(84, 84, 112);
             this.ClientSize = new System.Drawing.Size(252, 181);
             this.Controls.Add(this.panel1);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
