@@ -466,20 +466,17 @@ namespace OzzCalc
             // "?" for each place.
             if (sKaime != "")
             {
-                string[] kaimeArray;
-                kaimeArray = sKaime.Split('-');
+                string[] kaimeArray = sKaime.Split('-');
                 if (kaimeArray.Length > 0)
                 {
                     foreach (Control control in this.groupBox_rank1.Controls)
                     {
                         RadioButton rdSelectCheck = control as RadioButton;
-                        string strName;
-                        strName = rdSelectCheck.Name;
 
                         // Each part of the split text picks the button with that number, e.g.
                         // "3-5" selects rButton_kaime1_3 and rButton_kaime2_5; a part such as "?"
                         // or "7" matches no button and that group stays unselected.
-                        if (strName == "rButton_kaime1_" + kaimeArray[0].ToString())
+                        if (rdSelectCheck.Name == "rButton_kaime1_" + kaimeArray[0])
                         {
                             rdSelectCheck.Select();
                         }
@@ -492,10 +489,7 @@ namespace OzzCalc
                     foreach (Control control in this.groupBox_rank2.Controls)
                     {
                         RadioButton rdSelectCheck = control as RadioButton;
-                        string strName;
-                        strName = rdSelectCheck.Name;
-
-                        if (strName == "rButton_kaime2_" + kaimeArray[1].ToString())
+                        if (rdSelectCheck.Name == "rButton_kaime2_" + kaimeArray[1])
                         {
                             rdSelectCheck.Select();
                         }
@@ -506,10 +500,7 @@ namespace OzzCalc
                     foreach (Control control in this.groupBox_rank3.Controls)
                     {
                         RadioButton rdSelectCheck = control as RadioButton;
-                        string strName;
-                        strName = rdSelectCheck.Name;
-
-                        if (strName == "rButton_kaime3_" + kaimeArray[2].ToString())
+                        if (rdSelectCheck.Name == "rButton_kaime3_" + kaimeArray[2])
                         {
                             rdSelectCheck.Select();
                         }
