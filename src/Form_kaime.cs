@@ -466,8 +466,8 @@ namespace OzzCalc
             // "?" for each place.
             if (sKaime != "")
             {
-                string[] kaimeArray = sKaime.Split('-');
-                if (kaimeArray.Length > 0)
+                string[] kaimeParts = sKaime.Split('-');
+                if (kaimeParts.Length > 0)
                 {
                     foreach (Control control in this.groupBox_rank1.Controls)
                     {
@@ -476,7 +476,7 @@ namespace OzzCalc
                         // Each part of the split text picks the button with that number, e.g.
                         // "3-5" selects rButton_kaime1_3 and rButton_kaime2_5; a part such as "?"
                         // or "7" matches no button and that group stays unselected.
-                        if (rdSelectCheck.Name == "rButton_kaime1_" + kaimeArray[0])
+                        if (rdSelectCheck.Name == "rButton_kaime1_" + kaimeParts[0])
                         {
                             rdSelectCheck.Select();
                         }
@@ -484,23 +484,23 @@ namespace OzzCalc
                 }
                 // The text can have more parts than the bet type uses; a part for a disabled group
                 // is still selected, but button_input_Click does not write it.
-                if (kaimeArray.Length > 1)
+                if (kaimeParts.Length > 1)
                 {
                     foreach (Control control in this.groupBox_rank2.Controls)
                     {
                         RadioButton rdSelectCheck = control as RadioButton;
-                        if (rdSelectCheck.Name == "rButton_kaime2_" + kaimeArray[1])
+                        if (rdSelectCheck.Name == "rButton_kaime2_" + kaimeParts[1])
                         {
                             rdSelectCheck.Select();
                         }
                     }
                 }
-                if (kaimeArray.Length > 2)
+                if (kaimeParts.Length > 2)
                 {
                     foreach (Control control in this.groupBox_rank3.Controls)
                     {
                         RadioButton rdSelectCheck = control as RadioButton;
-                        if (rdSelectCheck.Name == "rButton_kaime3_" + kaimeArray[2])
+                        if (rdSelectCheck.Name == "rButton_kaime3_" + kaimeParts[2])
                         {
                             rdSelectCheck.Select();
                         }
